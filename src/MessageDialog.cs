@@ -1,7 +1,7 @@
 /*
  * Shows a modal message window and reports which button closed it. Show creates a shared
  * MessageDialogResult, builds the dialog on the UI thread and waits in ShowDialog until the window
- * closes. The Yes, No and OK commands write their value into that shared holder before closing, so
+ * closes. The Yes, No, OK and Cancel commands write their value into that shared holder before closing, so
  * Show can read it afterwards. The constructor picks a title bar from TitleBarType and hides
  * buttons according to MessageBoxButton.
  */
@@ -23,10 +23,11 @@ namespace LORVORA.WpfMessageDialog
         public ICommand OKCommand { get; }
         public ICommand YesCommand { get; }
         public ICommand NoCommand { get; }
+        public ICommand CancelCommand { get; }
 
         /// <summary>
         /// InitializeComponent must run first, because the PART_ fields and the FindResource
-        /// lookups used below exist only once the XAML is loaded. All three result commands share
+        /// lookups used below exist only once the XAML is loaded. All four result commands share
         /// the caller's output object.
         /// </summary>
         internal MessageDialog(string text, string caption, MessageBoxButton button, TitleBarType titleBarType, MessageDialogResult output)
@@ -36,6 +37,7 @@ namespace LORVORA.WpfMessageDialog
             YesCommand = new SetResultCommand(this, output, MessageBoxResult.Yes);
             NoCommand = new SetResultCommand(this, output, MessageBoxResult.No);
             OKCommand = new SetResultCommand(this, output, MessageBoxResult.OK);
+            CancelCommand = new SetResultCommand(this, output, MessageBoxResult.Cancel);
             Title = caption;
             SetTitleBar(titleBarType, caption);
             SetDialogType(button);
@@ -43,6 +45,7 @@ namespace LORVORA.WpfMessageDialog
             PART_OkButton.Command = OKCommand;
             PART_YesButton.Command = YesCommand;
             PART_NoButton.Command = NoCommand;
+            PART_CancelButton.Command = CancelCommand;
         }
 
         /// <summary>
@@ -139,16 +142,20 @@ namespace LORVORA.WpfMessageDialog
             {
                 case MessageBoxButton.OK:
                     SetOkDialog();
+                    PART_CancelButton.Visibility = Visibility.Collapsed;
                     break;
 
                 case MessageBoxButton.OKCancel:
+                    SetOkDialog();
                     break;
 
                 case MessageBoxButton.YesNoCancel:
+                    SetYesNoDialog();
                     break;
 
                 case MessageBoxButton.YesNo:
                     SetYesNoDialog();
+                    PART_CancelButton.Visibility = Visibility.Collapsed;
                     break;
 
                 default:
